@@ -11,7 +11,9 @@ namespace MyPosition
         {
             InitializeComponent();
             // Created after InitializeComponent, because MainControl gets this form and may call
-            // the setters below, which need the labels to exist.
+            // the setters below, which need the labels to exist, and after the window handle,
+            // which the setters' Invoke needs from the first device event on.
+            CreateHandle();
             control = new MainControl(this);
         }
 
