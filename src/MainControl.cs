@@ -177,7 +177,7 @@ namespace MyPosition
                 {
                     // Reads the command line that opens HTML files, to start the browser with the
                     // map link.
-                    myKey = Registry.ClassesRoot.OpenSubKey(@"\htmlfile\Shell\Open\Command", true);
+                    myKey = Registry.ClassesRoot.OpenSubKey(@"htmlfile\Shell\Open\Command", true);
                     if (myKey != null)
                     {
                         string openProgramPath = string.Empty;
