@@ -181,7 +181,7 @@ namespace MyPosition
                     if (myKey != null)
                     {
                         string openProgramPath = string.Empty;
-                        openProgramPath = (string)myKey.GetValue("Default");
+                        openProgramPath = (string)myKey.GetValue("");
                         myKey.Close();
 
                         // An empty command is treated like a missing key, showing the same error.

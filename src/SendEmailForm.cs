@@ -196,6 +196,7 @@ namespace MyPosition
                     emailStatusLabel.Text = "No mail address for contact!";
                     contactEmailAddress = "";
                     emailTextBox.Text = "";
+                    contactDialog.Dispose();
                     return;
                 } else {
                     // getTextFromField relies on this "Name (address)" form to pull the address
@@ -205,6 +206,7 @@ namespace MyPosition
                     emailStatusLabel.Text = "Contact selected.";
                 }
             }
+            contactDialog.Dispose();
         }
 
         /// <summary>
@@ -217,15 +219,17 @@ namespace MyPosition
         }
 
         /// <summary>
-        /// Takes the text of the field, keeping only the mail address in parentheses if there is one.
+        /// Takes the text of the field, keeping only the mail address in the last
+        /// parentheses if there are any.
         /// </summary>
         private void getTextFromField() {
             contactEmailAddress  = emailTextBox.Text.ToString();
-            // Text that lacks either parenthesis is used whole. Example: "Ann (addr)" gives start
-            // 4 and end 9, so Substring(5, 4) yields "addr".
-            if (contactEmailAddress.Contains("(") && contactEmailAddress.Contains(")")) {
-                int start = contactEmailAddress.IndexOf("(", 0);
-                int end   = contactEmailAddress.IndexOf(")", 0);
+            // Text whose last "(" is not before its last ")" is used whole. The last pair is
+            // taken, as a contact's name may hold parentheses of its own. Example: "Ann (addr)" gives
+            // start 4 and end 9, so Substring(5, 4) yields "addr".
+            int start = contactEmailAddress.LastIndexOf("(");
+            int end   = contactEmailAddress.LastIndexOf(")");
+            if (start >= 0 && end > start) {
                 contactEmailAddress = contactEmailAddress.Substring(start + 1, end - start - 1);
             }
         }

@@ -163,6 +163,7 @@ namespace MyPosition
                     smsStatusLabel.Text = "No phone number for contact!";
                     smsTextBox.Text = "";
                     contactPhoneNumber = "";
+                    contactDialog.Dispose();
                     return;
                 } else {
                     // getTextFromField relies on this "Name (number)" form to pull the number back
@@ -172,6 +173,7 @@ namespace MyPosition
                     smsStatusLabel.Text = "Contact selected.";
                 }
             }
+            contactDialog.Dispose();
         }
 
         /// <summary>
@@ -216,15 +218,17 @@ namespace MyPosition
         }
 
         /// <summary>
-        /// Takes the text of the field, keeping only the phone number in parentheses if there is one.
+        /// Takes the text of the field, keeping only the phone number in the last
+        /// parentheses if there are any.
         /// </summary>
         private void getTextFromField() {
             contactPhoneNumber  = smsTextBox.Text.ToString();
-            // Typed text that lacks either parenthesis is used whole. Example: "Ann (+4912345)"
+            // Typed text whose last "(" is not before its last ")" is used whole. The last pair is
+            // taken, as a contact's name may hold parentheses of its own. Example: "Ann (+4912345)"
             // gives start 4 and end 13, so Substring(5, 8) yields "+4912345".
-            if (contactPhoneNumber.Contains("(") && contactPhoneNumber.Contains(")")) {
-                int start = contactPhoneNumber.IndexOf("(", 0);
-                int end   = contactPhoneNumber.IndexOf(")", 0);
+            int start = contactPhoneNumber.LastIndexOf("(");
+            int end   = contactPhoneNumber.LastIndexOf(")");
+            if (start >= 0 && end > start) {
                 contactPhoneNumber = contactPhoneNumber.Substring(start + 1, end - start - 1);
             }
         }

@@ -42,7 +42,8 @@ namespace MyPosition.Tests
             CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("da-DK");
             try
             {
-                Click(Start(Fix), "Menu", "Show on map");
+                GpsForm form = Start(Fix);
+                Assert.Null(Dismiss(() => Click(form, "Menu", "Show on map")));
             }
             finally
             {

@@ -24,7 +24,7 @@ namespace MyPosition.Tests
             Click(options, "Next");
             SendSmsForm sms = Open<SendSmsForm>();
             ChooseContact(sms, 0);
-            Assert.Equal("Ann (+4512345678)", Text(sms, "smsTextBox"));
+            Assert.Equal("Ann (home) (+4512345678)", Text(sms, "smsTextBox"));
             Click(sms, "Send");
             Assert.Equal("SMS message sent.", Text(sms, "smsStatusLabel"));
             Assert.Equal("To: +4512345678\r\n\r\nMy Position: \r\nhttp://maps.google.com/staticmap?center=55.5,12.25&zoom=15&size=400x400&markers=55.5,12.25,greeng&key=YOUR_GOOGLE_MAPS_API_KEY",
@@ -67,7 +67,7 @@ namespace MyPosition.Tests
         {
             Click(Start(Fix), "Menu", "SOS");
             SendSmsForm sms = Open<SendSmsForm>();
-            foreach (string number in new[] { "", "12-34", "++1" })
+            foreach (string number in new[] { "", "12-34", "++1", ")12(" })
             {
                 Find(sms, "smsTextBox").Text = number;
                 Click(sms, "Send");
@@ -94,7 +94,7 @@ namespace MyPosition.Tests
             Click(Start(Fix), "Send By", "Email");
             Click(Open<OptionsForm>(), "Next");
             SendEmailForm email = Open<SendEmailForm>();
-            foreach (string address in new[] { "", "ann.example.com" })
+            foreach (string address in new[] { "", "ann.example.com", ")ann(" })
             {
                 Find(email, "emailTextBox").Text = address;
                 Click(email, "Send");

@@ -23,7 +23,7 @@ namespace MyPosition.Tests
         {
             Directory.CreateDirectory(Device);
             Write("accounts.txt", "Work", "Home");
-            Write("contacts.txt", "Ann;+4512345678;ann@example.com", "Bo;;bo@example.com", "Carl;+4587654321;");
+            Write("contacts.txt", "Ann (home);+4512345678;ann@example.com", "Bo;;bo@example.com", "Carl;+4587654321;");
             Environment.SetEnvironmentVariable("DEVICE_DIR", Device);
         }
 
@@ -84,7 +84,7 @@ namespace MyPosition.Tests
             Microsoft.Win32.Registry.ClassesRoot.DeleteSubKeyTree("htmlfile", false);
             if (command != null)
             {
-                Microsoft.Win32.Registry.ClassesRoot.CreateSubKey(@"htmlfile\Shell\Open\Command").SetValue("Default", command);
+                Microsoft.Win32.Registry.ClassesRoot.CreateSubKey(@"htmlfile\Shell\Open\Command").SetValue("", command);
             }
         }
 
