@@ -225,8 +225,8 @@ namespace MyPosition
         private void getTextFromField() {
             contactEmailAddress  = emailTextBox.Text.ToString();
             // Text whose last "(" is not before its last ")" is used whole. The last pair is
-            // taken, as a contact's name may hold parentheses of its own. Example: "Ann (addr)" gives
-            // start 4 and end 9, so Substring(5, 4) yields "addr".
+            // taken, as a contact's name may hold parentheses of its own. Example: "Ann (addr)"
+            // gives start 4 and end 9, so Substring(5, 4) yields "addr".
             int start = contactEmailAddress.LastIndexOf("(");
             int end   = contactEmailAddress.LastIndexOf(")");
             if (start >= 0 && end > start) {
