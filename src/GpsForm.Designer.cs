@@ -29,7 +29,7 @@ namespace MyPosition
         private void InitializeComponent()
         {
             this.mainMenu1 = new System.Windows.Forms.MainMenu();
-            this.optionsMenuItem = new System.Windows.Forms.MenuItem();
+            this.sendByMenuItem = new System.Windows.Forms.MenuItem();
             this.menuMenuItem = new System.Windows.Forms.MenuItem();
             this.latitudeLabel = new System.Windows.Forms.Label();
             this.longitudeLabel = new System.Windows.Forms.Label();
@@ -59,14 +59,14 @@ namespace MyPosition
             // 
             // mainMenu1
             // 
-            this.mainMenu1.MenuItems.Add(this.optionsMenuItem);
+            this.mainMenu1.MenuItems.Add(this.sendByMenuItem);
             this.mainMenu1.MenuItems.Add(this.menuMenuItem);
             // 
-            // optionsMenuItem
+            // sendByMenuItem
             // 
-            this.optionsMenuItem.MenuItems.Add(this.sendSmsMenuItem);
-            this.optionsMenuItem.MenuItems.Add(this.sendEmailMenuItem);
-            this.optionsMenuItem.Text = "Send By";
+            this.sendByMenuItem.MenuItems.Add(this.sendSmsMenuItem);
+            this.sendByMenuItem.MenuItems.Add(this.sendEmailMenuItem);
+            this.sendByMenuItem.Text = "Send By";
             // 
             // sendSmsMenuItem
             // 
@@ -182,7 +182,7 @@ namespace MyPosition
             // closeMenuItem
             // 
             this.closeMenuItem.Text = "Close";
-            this.closeMenuItem.Click += new System.EventHandler(this.exitMenuItem_Click);
+            this.closeMenuItem.Click += new System.EventHandler(this.closeMenuItem_Click);
             // 
             // speedLabel
             // 
@@ -260,7 +260,7 @@ namespace MyPosition
         #endregion
 
         private System.Windows.Forms.MainMenu mainMenu1;
-        private System.Windows.Forms.MenuItem optionsMenuItem;
+        private System.Windows.Forms.MenuItem sendByMenuItem;
         private System.Windows.Forms.MenuItem menuMenuItem;
         private System.Windows.Forms.Label latitudeLabel;
         private System.Windows.Forms.Label longitudeLabel;

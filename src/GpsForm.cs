@@ -5,7 +5,7 @@ namespace MyPosition
 {
     public partial class GpsForm : Form
     {
-        private MyPosition.MainControl control;
+        private MainControl control;
 
         public GpsForm()
         {
@@ -18,7 +18,7 @@ namespace MyPosition
         }
 
         #region Events
-        private void exitMenuItem_Click(object sender, EventArgs e)
+        private void closeMenuItem_Click(object sender, EventArgs e)
         {
             control.closeGps();
             this.Close();
@@ -66,7 +66,7 @@ namespace MyPosition
         /// <summary>
         /// UpdateControl is static because a field initializer cannot refer to instance members.
         /// </summary>
-        ControlUpdater cu = new ControlUpdater(UpdateControl);
+        ControlUpdater controlUpdater = new ControlUpdater(UpdateControl);
 
         #region Info update
 
@@ -75,42 +75,42 @@ namespace MyPosition
             // Invoke runs the update on the thread that owns the form and waits for it, so the
             // setters can be called from other threads. A null argument throws at ToString before
             // Invoke.
-            this.Invoke(this.cu, new object[] { this.gpsDeviceValueLabel, device.ToString() });
+            this.Invoke(this.controlUpdater, new object[] { this.gpsDeviceValueLabel, device.ToString() });
         }
 
         public void setGpsStateInfo(string state)
         {
-            this.Invoke(this.cu, new object[] { this.gpsStateValueLabel, state.ToString() });
+            this.Invoke(this.controlUpdater, new object[] { this.gpsStateValueLabel, state.ToString() });
         }
 
         public void setGpsServiceInfo(string service)
         {
-            this.Invoke(this.cu, new object[] { this.gpsServiceStateValueLabel, service.ToString() });
+            this.Invoke(this.controlUpdater, new object[] { this.gpsServiceStateValueLabel, service.ToString() });
         }
 
         public void setLatitudeData(string latitude)
         {
-            this.Invoke(this.cu, new object[] { this.latitudeValueLabel, latitude.ToString() });
+            this.Invoke(this.controlUpdater, new object[] { this.latitudeValueLabel, latitude.ToString() });
         }
 
         public void setLongitudeData(string longitude)
         {
-            this.Invoke(this.cu, new object[] { this.longitudeValueLabel, longitude.ToString() });
+            this.Invoke(this.controlUpdater, new object[] { this.longitudeValueLabel, longitude.ToString() });
         }
 
         public void setSatellitesData(string satellites)
         {
-            this.Invoke(this.cu, new object[] { this.satellitesValueLabel, satellites.ToString() });
+            this.Invoke(this.controlUpdater, new object[] { this.satellitesValueLabel, satellites.ToString() });
         }
 
         public void setSpeedData(string speed)
         {
-            this.Invoke(this.cu, new object[] { this.speedValueLabel, speed.ToString() });
+            this.Invoke(this.controlUpdater, new object[] { this.speedValueLabel, speed.ToString() });
         }
 
         public void setTimeData(string time)
         {
-            this.Invoke(this.cu, new object[] { this.timeValueLabel, time.ToString() });
+            this.Invoke(this.controlUpdater, new object[] { this.timeValueLabel, time.ToString() });
         }
 
         private static void UpdateControl(Control c, string s)
