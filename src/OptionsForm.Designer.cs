@@ -47,12 +47,12 @@ namespace MyPosition
             // nextMenuItem
             // 
             this.nextMenuItem.Text = "Next";
-            this.nextMenuItem.Click += new System.EventHandler(this.menuItem1_Click);
+            this.nextMenuItem.Click += new System.EventHandler(this.nextMenuItem_Click);
             // 
             // backMenuItem
             // 
             this.backMenuItem.Text = "Back";
-            this.backMenuItem.Click += new System.EventHandler(this.menuItem2_Click);
+            this.backMenuItem.Click += new System.EventHandler(this.backMenuItem_Click);
             // 
             // optionsLabel
             // 

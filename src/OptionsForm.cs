@@ -13,7 +13,7 @@ namespace MyPosition
             // With the first option checked by default, Next always stores one of 1 to 3.
             this.firstOptionRadioButton.Checked = true;            
         }
-        private void menuItem1_Click(object sender, EventArgs e)
+        private void nextMenuItem_Click(object sender, EventArgs e)
         {
             if (this.firstOptionRadioButton.Checked)
             {
@@ -38,7 +38,7 @@ namespace MyPosition
             }
         }
 
-        private void menuItem2_Click(object sender, EventArgs e)
+        private void backMenuItem_Click(object sender, EventArgs e)
         {
             this.Close();
         }
