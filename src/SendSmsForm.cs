@@ -32,7 +32,7 @@ namespace MyPosition
         /// Set by IsNumeric while it scans. It is true once a '+' has been seen in the text being
         /// checked.
         /// </summary>
-        private bool moreThanOnePlusInPhoneNumber = false;
+        private bool plusInPhoneNumber = false;
 
         /// <summary>
         /// Clean up any resources being used.
@@ -192,7 +192,7 @@ namespace MyPosition
 
             bool _numeric = true;
             // Reset so that each call counts '+' only within its own text.
-            moreThanOnePlusInPhoneNumber = false;
+            plusInPhoneNumber = false;
 
             // Each character must be a digit by Char.IsNumber, and a single '+' is allowed
             // anywhere. "+4912345" and "12+34" pass, while "++1" and "12-34" fail. An empty string
@@ -203,10 +203,10 @@ namespace MyPosition
 
                 if (_char.Equals('+')) {
                     _numeric = true;
-                    if (moreThanOnePlusInPhoneNumber) {
+                    if (plusInPhoneNumber) {
                         _numeric = false;
                     }
-                    moreThanOnePlusInPhoneNumber = true;
+                    plusInPhoneNumber = true;
                 }
 
                 if(_numeric == false)
