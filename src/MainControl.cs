@@ -140,8 +140,6 @@ namespace MyPosition
             }
         }
 
-        private delegate void ControlUpdater(Control c, String s);
-
         private void gps_DeviceStateChanged(object sender, DeviceStateChangedEventArgs args)
         {
             GpsDeviceState device = args.DeviceState;
@@ -180,8 +178,7 @@ namespace MyPosition
                     myKey = Registry.ClassesRoot.OpenSubKey(@"htmlfile\Shell\Open\Command", true);
                     if (myKey != null)
                     {
-                        string openProgramPath = string.Empty;
-                        openProgramPath = (string)myKey.GetValue("");
+                        string openProgramPath = (string)myKey.GetValue("");
                         myKey.Close();
 
                         // An empty command is treated like a missing key, showing the same error.
@@ -193,8 +190,8 @@ namespace MyPosition
                             // or makes IndexOf return -1 and Substring throw, which the catch
                             // turns into the error box.
                             openProgramPath = openProgramPath.Substring(1, openProgramPath.Length - 1);
-                            int lastChar = openProgramPath.IndexOf('"', 0, openProgramPath.Length);
-                            openProgramPath = openProgramPath.Substring(0, lastChar);
+                            int closingQuote = openProgramPath.IndexOf('"', 0, openProgramPath.Length);
+                            openProgramPath = openProgramPath.Substring(0, closingQuote);
 
                             // The coordinates come from ToString in the device culture, which may
                             // use a comma as decimal separator; the URL needs dots, e.g. "55,6761"
@@ -202,11 +199,11 @@ namespace MyPosition
                             // already hold dots.
                             latitude = latitude.Replace(",", ".");
                             longitude = longitude.Replace(",", ".");
-                            convertedPosition = latitude.ToString() + "," + longitude.ToString();
+                            convertedPosition = latitude + "," + longitude;
 
                             string openPath = googleStaticMapPath1 + convertedPosition + googleStaticMapPath2 + convertedPosition + googleStaticMapPath3;
 
-                            Process.Start(openProgramPath.ToString(), openPath.ToString());
+                            Process.Start(openProgramPath, openPath);
                         }
                         else
                         {
@@ -322,8 +319,8 @@ namespace MyPosition
             if (sendingOptionValue == 1)
             {
                 msg = "My Position: " + newline +
-                    "Latitude: " + convertedLatitude.ToString() + newline +
-                    "Longitude: " + convertedLongitude.ToString();
+                    "Latitude: " + convertedLatitude + newline +
+                    "Longitude: " + convertedLongitude;
             }
             else if (sendingOptionValue == 2)
             {
@@ -339,8 +336,8 @@ namespace MyPosition
             {
                 msg = "SOS. I need help." + newline + newline +
                   "My Position: " + newline +
-                  "Latitude: " + convertedLatitude.ToString() + newline +
-                  "Longitude: " + convertedLongitude.ToString();
+                  "Latitude: " + convertedLatitude + newline +
+                  "Longitude: " + convertedLongitude;
             }
             else
             {
