@@ -202,7 +202,7 @@ namespace MyPosition
                     // getTextFromField relies on this "Name (address)" form to pull the address
                     // back out.
                     emailTextBox.Text = contactDialog.SelectedContactName + " (" + contactDialog.SelectedContact.Email1Address + ")";
-                    contactEmailAddress = contactDialog.SelectedContact.Email1Address.ToString();
+                    contactEmailAddress = contactDialog.SelectedContact.Email1Address;
                     emailStatusLabel.Text = "Contact selected.";
                 }
             }
@@ -223,7 +223,7 @@ namespace MyPosition
         /// parentheses if there are any.
         /// </summary>
         private void getTextFromField() {
-            contactEmailAddress  = emailTextBox.Text.ToString();
+            contactEmailAddress  = emailTextBox.Text;
             // Text whose last "(" is not before its last ")" is used whole. The last pair is
             // taken, as a contact's name may hold parentheses of its own. Example: "Ann (addr)"
             // gives start 4 and end 9, so Substring(5, 4) yields "addr".
@@ -250,15 +250,15 @@ namespace MyPosition
                         try {
                             EmailMessage email = new EmailMessage();
                             email.Subject = "My Position";
-                            email.BodyText = the_email_message.ToString();
-                            email.To.Add(new Recipient(contactEmailAddress.ToString()));
+                            email.BodyText = the_email_message;
+                            email.To.Add(new Recipient(contactEmailAddress));
                             // The message goes out through the account whose name is selected in
                             // the box.
                             email.Send(accountComboBox.SelectedItem.ToString());
 
                             // The address is recorded only after Send returns, so a failed attempt
                             // can be retried to the same address.
-                            lastEmailSentTo = contactEmailAddress.ToString();
+                            lastEmailSentTo = contactEmailAddress;
                             emailStatusLabel.Text = "Email message sent.";
 
                         } catch (Exception) {

@@ -169,7 +169,7 @@ namespace MyPosition
                     // getTextFromField relies on this "Name (number)" form to pull the number back
                     // out of the field.
                     smsTextBox.Text = contactDialog.SelectedContactName + " (" + contactDialog.SelectedContact.MobileTelephoneNumber + ")";
-                    contactPhoneNumber = contactDialog.SelectedContact.MobileTelephoneNumber.ToString();
+                    contactPhoneNumber = contactDialog.SelectedContact.MobileTelephoneNumber;
                     smsStatusLabel.Text = "Contact selected.";
                 }
             }
@@ -222,7 +222,7 @@ namespace MyPosition
         /// parentheses if there are any.
         /// </summary>
         private void getTextFromField() {
-            contactPhoneNumber  = smsTextBox.Text.ToString();
+            contactPhoneNumber  = smsTextBox.Text;
             // Typed text whose last "(" is not before its last ")" is used whole. The last pair is
             // taken, as a contact's name may hold parentheses of its own. Example: "Ann (+4912345)"
             // gives start 4 and end 13, so Substring(5, 8) yields "+4912345".
@@ -251,13 +251,13 @@ namespace MyPosition
                         try {
                             SmsMessage sms = new SmsMessage();
 
-                            sms.Body = the_sms_message.ToString();
+                            sms.Body = the_sms_message;
                             sms.To.Add(new Recipient(contactPhoneNumber));
                             sms.Send();
 
                             // The number is recorded only after Send returns, so a failed attempt
                             // does not block a retry to the same number.
-                            lastPhoneNumberSentTo = contactPhoneNumber.ToString();
+                            lastPhoneNumberSentTo = contactPhoneNumber;
                             smsStatusLabel.Text = "SMS message sent.";
 
                         } catch (Exception) {
